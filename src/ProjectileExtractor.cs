@@ -3,6 +3,9 @@ using UnityEngine;
 
 public partial class ProjectileExtractor : MonoBehaviour
 {
+    public FVRFireArmRound Round;
+    public BallisticProjectile Projectile;
+
     public void Extract() {
 
     	// Builds a projectile from the round only when none is assigned; with neither set, the

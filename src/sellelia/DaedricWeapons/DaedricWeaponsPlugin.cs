@@ -1,4 +1,5 @@
 using BepInEx;
+using BepInEx.Logging;
 using System.Reflection;
 using System.IO;
 
@@ -8,6 +9,9 @@ namespace sellelia.DaedricWeapons
     [BepInPlugin("sh.sellelia.FistVR.DaedricWeapons", "DaedricWeapons", "1.0.0")]
     public partial class DaedricWeaponsPlugin : BaseUnityPlugin
     {
+        public static string BasePath;
+        internal new static ManualLogSource Logger;
+
         /// <summary>
         /// Resolved once before any instance exists, so the loader below is given the folder this
         /// plugin's DLL sits in.

@@ -11,6 +11,9 @@ namespace sellelia.DaedricWeapons
 {
     public partial class MeridiasCurse : MonoBehaviour {
 
+        public AudioEvent Curse;
+        private bool _wasCursed;
+
         public MeridiasCurse() => _wasCursed = false;
 
         public void OnEnable() {
@@ -27,6 +30,9 @@ namespace sellelia.DaedricWeapons
     }
 
     public partial class MeridiasSmash : MonoBehaviour {
+        public Collider Beacon;
+        public AudioEvent Smash;
+
         public MeridiasSmash() { }
 
         public void OnCollisionEnter(Collision col) {
