@@ -37,21 +37,21 @@ namespace sellelia.DaedricWeapons
 
         public void OnCollisionEnter(Collision col) {
 
-            bool condition = false;
+            bool beaconHit = false;
             for (int i = 0; i < col.contacts.Length; i++) {
 
                 // Only contacts made by the Beacon collider count; hits from other parts are
                 // ignored.
                 if (col.contacts[i].thisCollider == Beacon) {
 
-                    condition = true;
+                    beaconHit = true;
                     break;
 
                 }
 
             }
 
-            if (condition && col.collider.transform.parent != null) {
+            if (beaconHit && col.collider.transform.parent != null) {
 
                 SosigLink link = col.collider.transform.parent.gameObject.GetComponent<SosigLink>();
                 // Links[0] is compared so the sound plays only when the struck link is the sosig's
