@@ -33,8 +33,6 @@ namespace sellelia.DaedricWeapons
         public Collider Beacon;
         public AudioEvent Smash;
 
-        public MeridiasSmash() { }
-
         public void OnCollisionEnter(Collision col) {
 
             bool beaconHit = false;
